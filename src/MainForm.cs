@@ -1171,6 +1171,7 @@ namespace AssemblyCompiler
             radioButtonPrmABDual.Enabled = isOpen;
             // Reversed is never enabled, so reverseflags is only written as false from the UI.
             checkBoxPrmReversed.Enabled = false;
+            checkBoxAutoUpdate.Enabled = isOpen;
 
             // OPEN, SAVE, COMPILE ASM
             buttonOpen.Enabled = isOpen;

@@ -69,8 +69,22 @@ namespace AssemblyCompiler.Tests
             Assert.Equal("Compiler (8-Bit)", form.Text);
             Assert.Equal(new[] { "Microcode", "Code Editor" }, Get<TabControl>("tabControl").TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.True(Get<Button>("buttonNewHex").Enabled && Get<Button>("buttonOpenHex").Enabled);
-            foreach (var name in new[] { "buttonSaveHex", "buttonCompileHex", "buttonCloseHex", "buttonOpen", "buttonSave", "buttonCompile", "textBoxCode" })
+            foreach (var name in new[] { "buttonSaveHex", "buttonCompileHex", "buttonCloseHex", "buttonOpen", "buttonSave", "buttonCompile", "textBoxCode", "checkBoxAutoUpdate" })
                 Assert.False(Get<Control>(name).Enabled, name);
+        }
+
+        [Fact]
+        public void AutoUpdateStoresEachBitClickAndLoadsEachAddress()
+        {
+            Click("buttonNewHex");
+            Get<CheckBox>("checkBoxAutoUpdate").Checked = true;
+            Assert.False(Get<Button>("buttonGetCW").Enabled || Get<Button>("buttonSetCW").Enabled);
+            Get<CheckBox>("checkBoxERROR").Checked = true;
+            Get<NumericUpDown>("numericUpDownStep").Value = 1;
+            Assert.Equal("00003022", Get<Label>("labelControlDwHex").Text);
+            Get<NumericUpDown>("numericUpDownStep").Value = 0;
+            Assert.Equal("80000804", Get<Label>("labelControlDwHex").Text);
+            Assert.True(Get<CheckBox>("checkBoxERROR").Checked);
         }
     }
 }
