@@ -461,13 +461,12 @@ namespace AssemblyCompiler
         }
 
         /// <summary>
-        /// Single-token variant, used on the first token of a line. It has no length guard, so a
-        /// one-character token that is not "$" throws on the second test.
+        /// Single-token variant, used on the first token of a line.
         /// </summary>
         private bool CheckLabels(string instruction)
         {
             // "$name" or "*$name" at the start of the line.
-            if (instruction.Substring(0, 1) == "$" || instruction.Substring(0, 2) == "*$")
+            if (instruction.Substring(0, 1) == "$" || instruction.StartsWith("*$"))
             {
                 // Label was found
                 return true;
@@ -612,7 +611,7 @@ namespace AssemblyCompiler
                             throw new Exception("Syntax Error:\nInvalid Label: " + instruction[i] + "\nat " + string.Join(" ", instruction));
                         }
                     }
-                    else if (instruction[i].Substring(0, 2) == "*$")
+                    else if (instruction[i].StartsWith("*$"))
                     {
                         // throw error if label at beginning of intruction
                         if (i == 0)

@@ -45,7 +45,7 @@ namespace AssemblyCompiler.Tests
                     answered = dialog;
                     var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog);
                     if (text != null) messages.Add((string)text);
-                    if (queue.Count == 0) { dialog.Close(); return; }
+                    if (queue.Count == 0 || (text != null) == queue.Peek().Contains("/")) { dialog.Close(); return; }
                     string answer = queue.Dequeue();
                     var controls = All(dialog).ToList();
                     if (answer.Contains("/"))
@@ -56,8 +56,33 @@ namespace AssemblyCompiler.Tests
                     else controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
                 };
                 timer.Start();
+                Get<TabControl>("tabControl").SelectedTab = (TabPage)Get<Button>(button).Parent;
                 Get<Button>(button).PerformClick();
             }
+        }
+
+        string PathOf(string name) => Path.Combine(dir, name);
+
+        void Define(int opcode, string keyword, string radio)
+        {
+            Get<NumericUpDown>("numericUpDownOpcode").Value = opcode;
+            Get<TextBox>("textBoxKeyword").Text = keyword;
+            Get<RadioButton>("radioButtonPrm" + radio).Checked = true;
+        }
+
+        /// <summary>
+        /// Compiles the source from the Code Editor and returns the bytes of the .hex file written,
+        /// or null when none was.
+        /// </summary>
+        byte[] Assemble(string source, params string[] answers)
+        {
+            string hex = PathOf(Path.GetRandomFileName() + ".hex");
+            Get<TextBox>("textBoxCode").Text = source;
+            Click("buttonCompile", answers.Length > 0 ? answers : new[] { hex });
+            if (!File.Exists(hex)) return null;
+            string[] lines = File.ReadAllLines(hex);
+            Assert.Equal("v2.0 raw", lines[0]);
+            return string.Join(" ", lines.Skip(1)).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
         }
 
         static IEnumerable<Control> All(Control parent) =>
@@ -85,6 +110,14 @@ namespace AssemblyCompiler.Tests
             Get<NumericUpDown>("numericUpDownStep").Value = 0;
             Assert.Equal("80000804", Get<Label>("labelControlDwHex").Text);
             Assert.True(Get<CheckBox>("checkBoxERROR").Checked);
+        }
+
+        [Fact]
+        public void OneLetterKeywordTakesOperandsAndLabels()
+        {
+            Click("buttonNewHex");
+            Define(1, "j", "Immediate");
+            Assert.Equal(new byte[] { 1, 5, 1, 2 }, Assemble("j 0x05\n$l\nj $l"));
         }
     }
 }
