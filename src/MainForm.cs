@@ -1317,7 +1317,7 @@ namespace AssemblyCompiler
                 {
                     // The file must hold exactly 65536 words, which is 262144 bytes. Any other
                     // size is rejected before reading.
-                    if (binread.BaseStream.Length / 4 == FILE_SIZE)
+                    if (binread.BaseStream.Length == FILE_SIZE * 4)
                     {
                         for (int i = 0; i < hexFile.Length; i++)
                         {
