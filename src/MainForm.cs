@@ -1239,11 +1239,11 @@ namespace AssemblyCompiler
 
             // Create empty list
             CreateLists(true, false);
-            // Starts at address 0. GetControlDword below then shows the initialized word there.
-            opAddr = 0;
+            // Starts at the address the spinners and flags select, as SetOpen(true) keeps it.
+            CalculateAddress();
             // Cleared before GetControlDword reads the stored word.
             controlDword = 0;
-            // Loads the word at address 0.
+            // Loads the word at that address.
             GetControlDword();
             // Refreshes the address and word displays.
             UpdateLabels();
@@ -1398,12 +1398,12 @@ namespace AssemblyCompiler
                     CreateLists(true, true);
                 }
 
-                // Starts at address 0.
-                opAddr = 0;
+                // Starts at the address the spinners and flags select, as SetOpen(true) keeps it.
+                CalculateAddress();
                 // Cleared before GetControlDword reads the stored word.
                 controlDword = 0;
 
-                // Loads the word at address 0.
+                // Loads the word at that address.
                 GetControlDword();
                 // Refreshes the address and word displays.
                 UpdateLabels();

@@ -182,6 +182,10 @@ namespace AssemblyCompiler.Tests
             Assert.True(Get<RadioButton>("radioButtonPrmNone").Checked);
             Assert.Equal(DefaultImage(), SaveImage());
             Assert.Equal(new[] { "ASMDEF" }.Concat(Enumerable.Repeat("nop:0:False", 256)), File.ReadAllLines(PathOf("image.lng")));
+            Select(0, 0, 1);
+            Click("buttonNewHex", "Yes");
+            Assert.Equal("0001", Get<Label>("labelOpaddrHex").Text);
+            Assert.Equal("00003022", Word);
         }
 
         [Fact]
@@ -312,6 +316,9 @@ namespace AssemblyCompiler.Tests
             Get<NumericUpDown>("numericUpDownOpcode").Value = 3;
             Assert.Equal("k3", Get<TextBox>("textBoxKeyword").Text);
             Assert.True(Get<RadioButton>("radioButtonPrmABSingle").Checked);
+            Click("buttonOpenHex", "Yes", PathOf("in.bin"));
+            Assert.Equal("0301", Get<Label>("labelOpaddrHex").Text);
+            Assert.Equal("00000000", Word);
         }
 
         [Fact]
