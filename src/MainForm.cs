@@ -531,8 +531,9 @@ namespace AssemblyCompiler
                             else if (CheckSpecialKeyword(parameters))
                             {
                                 // Asks the same routine the second pass uses, so directive sizes
-                                // can't drift apart.
-                                codeLength += ParseSpecialKeyword(parameters).Length;
+                                // can't drift apart. A label operand, resolved only in the second
+                                // pass, stands in as 0x0 here.
+                                codeLength += ParseSpecialKeyword(parameters.Select(p => CheckLabels(p) ? "0x0" : p).ToArray()).Length;
                             }
                             // Addd 1 more instruction address for 3 parameter instructions
                             else if (parameters.Length == 3 && (parameters[1] == "a" || parameters[1] == "b") && (parameters[2] == "a" || parameters[2] == "b"))
@@ -690,6 +691,11 @@ namespace AssemblyCompiler
                 byte value = 0;
                 for (int index = 1; index <= str.Length; index++)
                 {
+                    if (str[str.Length - index] != '0' && str[str.Length - index] != '1')
+                    {
+                        // Any other digit is not binary.
+                        throw new Exception("Syntax Error:\nInvalid Parameter: " + param);
+                    }
                     // Walks from the rightmost digit, weighting by powers of 2, for example
                     // "0b101" gives 1*1 + 0*2 + 1*4 = 5.
                     value += (byte)(Convert.ToByte(str[str.Length - index].ToString()) * Math.Pow(2, index - 1));
