@@ -72,18 +72,18 @@ namespace AssemblyCompiler
                 if (control is CheckBox)
                 {
                     // Check for all CW controls
-                    if (((CheckBox)control).Name != "checkBoxCF" &&
-                        ((CheckBox)control).Name != "checkBoxZF" &&
-                        ((CheckBox)control).Name != "checkBoxEF" &&
-                        ((CheckBox)control).Name != "checkBoxAutoUpdate")
+                    if (control.Name != "checkBoxCF" &&
+                        control.Name != "checkBoxZF" &&
+                        control.Name != "checkBoxEF" &&
+                        control.Name != "checkBoxAutoUpdate")
                     {
                         ((CheckBox)control).CheckedChanged += new EventHandler(OnDwordControlChange);
                     }
                     // Check for address/flags CW controls
-                    else if (((CheckBox)control).Name != "checkBoxAutoUpdate" &&
-                        (((CheckBox)control).Name == "checkBoxCF" ||
-                        ((CheckBox)control).Name == "checkBoxZF" ||
-                        ((CheckBox)control).Name == "checkBoxEF"))
+                    else if (control.Name != "checkBoxAutoUpdate" &&
+                        (control.Name == "checkBoxCF" ||
+                        control.Name == "checkBoxZF" ||
+                        control.Name == "checkBoxEF"))
                     {
                         ((CheckBox)control).CheckedChanged += new EventHandler(OnAddressControlChange);
                     }
@@ -861,7 +861,7 @@ namespace AssemblyCompiler
         private void GetControlDword()
         {
             // Set control dword from the hex file opcode
-            controlDword = (uint)hexFile.GetValue(opAddr);
+            controlDword = hexFile[opAddr];
         }
 
         // Set hexFile[opAddr] to controlDword
@@ -878,7 +878,7 @@ namespace AssemblyCompiler
         private void SetControlDword(ushort opAddress)
         {
             // Set opcode value to index of control word
-            hexFile.SetValue(controlDword, opAddress);
+            hexFile[opAddress] = controlDword;
         }
 
         /// <summary>
