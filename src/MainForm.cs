@@ -1073,8 +1073,6 @@ namespace AssemblyCompiler
             // radioPrmNone, radioPrmIammdiate, radioPrmAddress, radioPrmABSingle, radioPrmABDual, checkPrmReversed,
             // checkAutoUpdate
 
-            bool _enabled;
-
             // NEW, OPEN HEX
             buttonNewHex.Enabled = true;
             // New and Open stay available in both states.
@@ -1110,35 +1108,34 @@ namespace AssemblyCompiler
             textBoxCode.Enabled = isOpen;
 
             // CHECKBOX CW CONTROLS
-            _enabled = isOpen;
             // Bit checkboxes can only be edited when an image is open.
-            checkBoxHLT.Enabled = _enabled;
-            checkBoxPCEN.Enabled = _enabled;
-            checkBoxPCOUT.Enabled = _enabled;
-            checkBoxJMP.Enabled = _enabled;
-            checkBoxCTRRST.Enabled = _enabled;
-            checkBoxIRWR.Enabled = _enabled;
-            checkBoxIRRD.Enabled = _enabled;
-            checkBoxIRCLR.Enabled = _enabled;
-            checkBoxPRWR.Enabled = _enabled;
-            checkBoxPRRD.Enabled = _enabled;
-            checkBoxPRCLR.Enabled = _enabled;
-            checkBoxADRWR.Enabled = _enabled;
-            checkBoxRAMEN.Enabled = _enabled;
-            checkBoxRAMRW.Enabled = _enabled;
-            checkBoxAWR.Enabled = _enabled;
-            checkBoxARD.Enabled = _enabled;
-            checkBoxBWR.Enabled = _enabled;
-            checkBoxBRD.Enabled = _enabled;
-            checkBoxALUEN.Enabled = _enabled;
-            checkBoxALUOUT.Enabled = _enabled;
-            checkBoxALUOP0.Enabled = _enabled;
-            checkBoxALUOP1.Enabled = _enabled;
-            checkBoxALUOP2.Enabled = _enabled;
-            checkBoxALUOP3.Enabled = _enabled;
-            checkBoxOUTDSP.Enabled = _enabled;
+            checkBoxHLT.Enabled = isOpen;
+            checkBoxPCEN.Enabled = isOpen;
+            checkBoxPCOUT.Enabled = isOpen;
+            checkBoxJMP.Enabled = isOpen;
+            checkBoxCTRRST.Enabled = isOpen;
+            checkBoxIRWR.Enabled = isOpen;
+            checkBoxIRRD.Enabled = isOpen;
+            checkBoxIRCLR.Enabled = isOpen;
+            checkBoxPRWR.Enabled = isOpen;
+            checkBoxPRRD.Enabled = isOpen;
+            checkBoxPRCLR.Enabled = isOpen;
+            checkBoxADRWR.Enabled = isOpen;
+            checkBoxRAMEN.Enabled = isOpen;
+            checkBoxRAMRW.Enabled = isOpen;
+            checkBoxAWR.Enabled = isOpen;
+            checkBoxARD.Enabled = isOpen;
+            checkBoxBWR.Enabled = isOpen;
+            checkBoxBRD.Enabled = isOpen;
+            checkBoxALUEN.Enabled = isOpen;
+            checkBoxALUOUT.Enabled = isOpen;
+            checkBoxALUOP0.Enabled = isOpen;
+            checkBoxALUOP1.Enabled = isOpen;
+            checkBoxALUOP2.Enabled = isOpen;
+            checkBoxALUOP3.Enabled = isOpen;
+            checkBoxOUTDSP.Enabled = isOpen;
             // ALUBS follows the open state here, although the designer starts it disabled.
-            checkBoxALUBS.Enabled = _enabled;
+            checkBoxALUBS.Enabled = isOpen;
             // always disabled
             checkBoxU26.Enabled = false;
             // Bits 26-30 stay read-only. They still show and keep whatever value the loaded word
