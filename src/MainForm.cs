@@ -252,7 +252,7 @@ namespace AssemblyCompiler
                                         }
 
                                         // Check for failure
-                                        if (o == 255)
+                                        if (o == NUM_OPCODES - 1)
                                         {
                                             // Reached only when opcode 255 is also not a match,
                                             // meaning no keyword/parameter pair fits this line.
@@ -814,7 +814,7 @@ namespace AssemblyCompiler
             // Example: opcode 3, ZF set, param 2, step 5 gives 768 + 64 + 16 + 5 = 853 (0x355).
             // Step is limited to 0-7 and param to 0-3 by the spinners, so the fields never
             // overlap.
-            opAddr = (ushort)(numericUpDownOpcode.Value * OPCODE_SIZE + Convert.ToUInt16(checkBoxEF.Checked) * 128 + Convert.ToUInt16(checkBoxZF.Checked) * 64 + Convert.ToUInt16(checkBoxCF.Checked) * (OPCODE_SIZE / OPINSTRUCTION_SIZE) + numericUpDownParam.Value * OPINSTRUCTION_SIZE + numericUpDownStep.Value);
+            opAddr = (ushort)(numericUpDownOpcode.Value * OPCODE_SIZE + Convert.ToUInt16(checkBoxEF.Checked) * 128 + Convert.ToUInt16(checkBoxZF.Checked) * 64 + Convert.ToUInt16(checkBoxCF.Checked) * FLAGS_GROUP_SIZE + numericUpDownParam.Value * OPINSTRUCTION_SIZE + numericUpDownStep.Value);
         }
 
         // Calculate the hex value for controlDword
@@ -892,7 +892,7 @@ namespace AssemblyCompiler
             // With hex format
             labelOpaddrHex.Text = opAddr.ToString("X").PadLeft(4, '0');
             // Control Dword
-            labelControlDw.Text = Convert.ToString(controlDword, 2).PadLeft(FLAGS_GROUP_SIZE, '0');
+            labelControlDw.Text = Convert.ToString(controlDword, 2).PadLeft(32, '0');
             // With hex format
             labelControlDwHex.Text = controlDword.ToString("X").PadLeft(8, '0');
         }
@@ -1006,7 +1006,7 @@ namespace AssemblyCompiler
                 {
                     // 8192 iterations, one for each 8-step group. Only steps 0 and 1 get the fixed
                     // words, and steps 2-7 stay 0.
-                    for (int i = 0; i < FILE_SIZE; i += 8)
+                    for (int i = 0; i < FILE_SIZE; i += OPINSTRUCTION_SIZE)
                     {
                         // Set 8-bit params op to nop and set value = 8'b0000_1000
                         hexFile[i] = 2052;
@@ -1026,7 +1026,7 @@ namespace AssemblyCompiler
             {
                 // Every opcode starts as "nop" with no parameter. Until keywords are edited, "nop"
                 // compiles to opcode 0 as the first match.
-                for (int i = 0; i < 256; i++)
+                for (int i = 0; i < NUM_OPCODES; i++)
                 {
                     keywords[i] = "nop";
                 }
@@ -1627,7 +1627,7 @@ namespace AssemblyCompiler
         private void buttonSetParams_Click(object sender, EventArgs e)
         {
             // Get the address of the beginning of the flag bits
-            int address = (int)((numericUpDownOpcode.Value * OPCODE_SIZE) + (Convert.ToUInt16(checkBoxEF.Checked) * 128) + (Convert.ToUInt16(checkBoxZF.Checked) * 64) + (Convert.ToUInt16(checkBoxCF.Checked) * (OPCODE_SIZE / OPINSTRUCTION_SIZE)));
+            int address = (int)((numericUpDownOpcode.Value * OPCODE_SIZE) + (Convert.ToUInt16(checkBoxEF.Checked) * 128) + (Convert.ToUInt16(checkBoxZF.Checked) * 64) + (Convert.ToUInt16(checkBoxCF.Checked) * FLAGS_GROUP_SIZE));
 
             // Save the address of the end of the flags (flags group goes from low to high)
             for (int addressEnd = address + FLAGS_GROUP_SIZE; address < addressEnd; address += OPINSTRUCTION_SIZE)
