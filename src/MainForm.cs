@@ -503,40 +503,40 @@ namespace AssemblyCompiler
                     if (!string.IsNullOrWhiteSpace(code[i]))
                     {
                         // Otherwise, split the line into each parameter (as well as removing commas, spaces and comments)
-                        string[] parameters = RemoveComments(code[i].Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries));
+                        string[] instruction = RemoveComments(code[i].Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries));
 
                         // Skip comment-only lines
-                        if (parameters.Length == 0)
+                        if (instruction.Length == 0)
                         {
                             // Comment-only lines add no bytes.
                             continue;
                         }
 
                         // Check if the instruction is a label definition only
-                        if (parameters.Length == 1 && CheckLabels(parameters) && !labels.ContainsKey(parameters[0]))
+                        if (instruction.Length == 1 && CheckLabels(instruction) && !labels.ContainsKey(instruction[0]))
                         {
                             // Add the label definition
-                            labels.Add(parameters[0], (byte)codeLength);
+                            labels.Add(instruction[0], (byte)codeLength);
                         }
                         else
                         {
                             // Throw error if label definition enclosed with other params in the instruction
-                            if (parameters.Length > 1 && CheckLabels(parameters[0]) && !labels.ContainsKey(parameters[0]))
+                            if (instruction.Length > 1 && CheckLabels(instruction[0]) && !labels.ContainsKey(instruction[0]))
                             {
                                 // A "$name" at the start of a longer line is rejected here, unless
                                 // that name was already defined.
                                 throw new Exception("Syntax Error:\nLabel definition must be alone: " + code[i]);
                             }
                             // Check for special keyword(s)
-                            else if (CheckSpecialKeyword(parameters))
+                            else if (CheckSpecialKeyword(instruction))
                             {
                                 // Asks the same routine the second pass uses, so directive sizes
                                 // can't drift apart. A label operand, resolved only in the second
                                 // pass, stands in as 0x0 here.
-                                codeLength += ParseSpecialKeyword(parameters.Select(p => CheckLabels(p) ? "0x0" : p).ToArray()).Length;
+                                codeLength += ParseSpecialKeyword(instruction.Select(p => CheckLabels(p) ? "0x0" : p).ToArray()).Length;
                             }
                             // Addd 1 more instruction address for 3 parameter instructions
-                            else if (parameters.Length == 3 && (parameters[1] == "a" || parameters[1] == "b") && (parameters[2] == "a" || parameters[2] == "b"))
+                            else if (instruction.Length == 3 && (instruction[1] == "a" || instruction[1] == "b") && (instruction[2] == "a" || instruction[2] == "b"))
                             {
                                 // Register-pair instructions are 3 tokens but emit 2 bytes.
                                 codeLength += 2;
@@ -546,7 +546,7 @@ namespace AssemblyCompiler
                             {
                                 // Otherwise each token is one byte, for example "lda 0x10" gives 2
                                 // and "nop" gives 1.
-                                codeLength += parameters.Length;
+                                codeLength += instruction.Length;
                             }
                             // Add it to the new instruction list
                             instructionsList.Add(code[i]);
@@ -1446,14 +1446,14 @@ namespace AssemblyCompiler
                 if (saveFileDialogHex.ShowDialog() == DialogResult.OK)
                 {
                     // Save binary file
-                    using (BinaryWriter firstWriterEver = new BinaryWriter(saveFileDialogHex.OpenFile()))
+                    using (BinaryWriter binwrite = new BinaryWriter(saveFileDialogHex.OpenFile()))
                     {
                         // ISA hexFile file format
                         for (int i = 0; i < hexFile.Length; i++)
                         {
                             // 4 bytes per word, little-endian. buttonOpenHex requires this exact
                             // length.
-                            firstWriterEver.Write(hexFile[i]);
+                            binwrite.Write(hexFile[i]);
                         }
                     }
                     // Save language support file
